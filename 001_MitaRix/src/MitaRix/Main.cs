@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Management;
 
 using MitaRix_Common;
-using MitaRix_Common.ModuleInfo;
 
 namespace MitaRix
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using UNISONetComm;
+using static MitaRix.UNISONetComm;
 
 namespace MitaRix
 {

@@ -510,7 +510,7 @@ namespace MitaRix
 			return true;
 		}
 
-		public bool setNWSNTP(int idx, bool enable, string server)
+		public bool setNWSNTP(int idx, bool enable, string server = null)
 		{
 			string idxstr = null;
 			switch (idx)

@@ -77,7 +77,7 @@ namespace MitaRix_Common
         public bool modifiable; // 変更可能項目のみtrue
         public bool forGNSS;    // GNSSの設定項目に限定するならばtrue
 
-        public SettingItem(string name, object control, string minVer = null, string unitType = null, bool modifiable = true, bool forGNSS = false
+        public SettingItem(string name, object control, string minVer = null, string UnitType = null, bool modifiable = true, bool isGnssOption = false
             )
         {
             this.name = name;
@@ -90,9 +90,9 @@ namespace MitaRix_Common
             {
                 this.minVer = Common.convVerToInt(minVer);
             }
-            this.unitType = unitType;
+            this.unitType = UnitType;
             this.modifiable = modifiable;
-            this.forGNSS = forGNSS;
+            this.forGNSS = isGnssOption;
         }
 
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using MitaRix_Common;
-using MitaRix.Properties;
 
 namespace MitaRix
 {

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace MitaRix
+{
+    public partial class UNISONetSettingControl : UserControl
+    {
+        public UNISONetSettingControl()
+        {
+            InitializeComponent();
+        }
+    }
+}
