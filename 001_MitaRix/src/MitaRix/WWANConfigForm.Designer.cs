@@ -236,7 +236,7 @@ namespace MitaRix
             // 
             this.certUploadButton.Location = new System.Drawing.Point(114, 232);
             this.certUploadButton.Name = "certUploadButton";
-            this.certUploadButton.Size = new System.Drawing.Size(128, 23);
+            this.certUploadButton.Size = new System.Drawing.Size(140, 23);
             this.certUploadButton.TabIndex = 7;
             this.certUploadButton.Text = "クライアント証明書書込";
             this.certUploadButton.UseVisualStyleBackColor = true;
@@ -244,7 +244,7 @@ namespace MitaRix
             // 
             // delCertButton
             // 
-            this.delCertButton.Location = new System.Drawing.Point(248, 232);
+            this.delCertButton.Location = new System.Drawing.Point(260, 232);
             this.delCertButton.Name = "delCertButton";
             this.delCertButton.Size = new System.Drawing.Size(96, 23);
             this.delCertButton.TabIndex = 8;
