@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -10,17 +11,30 @@ namespace MitaRix.Tests
     // テスト用: フォームを STA スレッドで動かし、表示されたメッセージボックスを閉じてその文言を記録する
     static class UI
     {
+        // Mono の WinForms は同期コンテキストを最初のスレッドに結び付けるため、すべてのテストを同じ STA スレッドで動かす
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static UI()
+        {
+            var thread = new Thread(() => { foreach (var action in work.GetConsumingEnumerable()) action(); });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
         public static void Run(Action action)
         {
             Exception error = null;
-            var thread = new Thread(() =>
+            using (var done = new ManualResetEventSlim())
             {
-                try { action(); }
-                catch (Exception ex) { error = ex; }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+                work.Add(() =>
+                {
+                    try { action(); }
+                    catch (Exception ex) { error = ex; }
+                    done.Set();
+                });
+                done.Wait();
+            }
             if (error != null)
                 throw new Exception(error.ToString());
         }
