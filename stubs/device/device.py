@@ -5,11 +5,13 @@
 MitaRix のクライアントクラスが送るコマンドに答える (../shared/device-protocols.md にまとめたもの):
   - ユニット (SettingComm): getVer, getType, getCustom, get/set, load/save, getMsgSize, getAccel, resetToLoader
   - ローダ (UpdateComm): Intel HEX の受信, check, getNewVer, getNewType, getNewCustom, copy, boot
+  - LTE-M 通信モジュール SIM7080G (WWANComm_SIM7080G): PDP コンテキスト, 認証, ファイル書込・削除, SSL 変換
 set された値は覚えて get で返す (一度も set されていない名前は 0)。
 Mono の SerialPort が pty を開けるよう、MitaRix は ptyshim.so を LD_PRELOAD して起動する。
 標準ライブラリのみを使う。
 """
 import argparse
+import csv
 import errno
 import os
 import re
@@ -205,6 +207,57 @@ class Unit:
         return True
 
 
+def fields(text):
+    """AT コマンドのカンマ区切りの引数 (ダブルクォートを外す)"""
+    return next(csv.reader([text]))
+
+
+class SIM7080G:
+    """LTE-M 通信モジュール SIM7080G (WWANComm_SIM7080G)。コマンドは CR で終わる"""
+
+    def __init__(self):
+        self.pdp_type, self.apn = "IP", ""
+        self.auth_type, self.user, self.password = 0, "", ""
+        self.files = {}
+
+    def handle(self, port, line):
+        cmd, _, arg = line.partition("=")
+        if cmd in ("AT+IFC", "AT+IPR", "AT+CLTS") or line in ("AT+CFSINIT", "AT+CFSTERM"):
+            ok = True
+        elif line == "AT+CGDCONT?":
+            port.write('+CGDCONT: 1,"%s","%s"' % (self.pdp_type, self.apn))
+            ok = True
+        elif cmd == "AT+CGDCONT":
+            _, self.pdp_type, self.apn = fields(arg)[:3]
+            ok = True
+        elif line == "AT+CGAUTH?":
+            port.write("+CGAUTH: 1,%d" % self.auth_type + (',"%s"' % self.user if self.auth_type else ""))
+            ok = True
+        elif cmd == "AT+CGAUTH":
+            f = fields(arg)
+            self.auth_type = int(f[1])
+            self.password, self.user = (f[2], f[3]) if len(f) >= 4 else ("", "")
+            ok = True
+        elif cmd == "AT+CFSWFILE":
+            index, name, mode, length = fields(arg)[:4]
+            port.write("DOWNLOAD")
+            data = port.read_exact(int(length))
+            log("#", "%d bytes to %s/%s" % (len(data), index, name))
+            key = (index, name)
+            self.files[key] = (self.files.get(key, b"") if mode == "1" else b"") + data
+            ok = True
+        elif cmd == "AT+CFSDFILE":
+            index, name = fields(arg)[:2]
+            ok = self.files.pop((index, name), None) is not None
+        elif cmd == "AT+CSSLCFG":
+            f = fields(arg)
+            ok = f[0] == "convert" and all(any(n == name for _, name in self.files) for n in f[2:])
+        else:
+            return False
+        port.write("OK" if ok else "ERROR")
+        return True
+
+
 def main():
     parser = argparse.ArgumentParser(description=__doc__, formatter_class=argparse.RawDescriptionHelpFormatter)
     parser.add_argument("--port", default="/dev/ttyUSB0", help="リンクするシリアルポートのパス (既定 /dev/ttyUSB0)")
@@ -220,7 +273,7 @@ def main():
     signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     port = Port(args.port)
     log("#", "listening on %s -> %s" % (args.port, port.name))
-    handlers = [Unit(args)]
+    handlers = [Unit(args), SIM7080G()]
     try:
         while True:
             line = port.read_line()
