@@ -39,7 +39,11 @@ namespace MitaRix.Tests
         // 代替が受けたコマンド行
         public List<string> Received
         {
-            get { lock (log) return log.Where(l => l.StartsWith(">") || l.StartsWith("#")).Select(l => l.Substring(2)).ToList(); }
+            get
+            {
+                Thread.Sleep(200);   // 代替の出力が届くのを待つ
+                lock (log) return log.Where(l => l.StartsWith(">") || l.StartsWith("#")).Select(l => l.Substring(2)).ToList();
+            }
         }
 
         public void Dispose()

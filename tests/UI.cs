@@ -51,7 +51,8 @@ namespace MitaRix.Tests
             return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
-        // action の間に開いたメッセージボックスへ answers の順に答え、その文言を返す
+        // action の間 (と、その後 answers の数のメッセージボックスが出るまで) に開いたメッセージボックスへ
+        // answers の順に答え、その文言を返す
         public static List<string> Answering(Action action, params DialogResult[] answers)
         {
             var texts = new List<string>();
@@ -65,7 +66,11 @@ namespace MitaRix.Tests
                 }
             };
             timer.Start();
-            try { action(); }
+            try
+            {
+                action();
+                WaitUntil(() => texts.Count >= answers.Length);
+            }
             finally { timer.Dispose(); }
             return texts;
         }

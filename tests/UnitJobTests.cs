@@ -172,7 +172,7 @@ namespace MitaRix.Tests
             return ":" + string.Concat(bytes.Select(b => b.ToString("X2")));
         }
 
-        static int update(MitaRixForm form, string hex, out System.Collections.Generic.List<string> messages)
+        static int update(MitaRixForm form, string hex, out System.Collections.Generic.List<string> messages, params DialogResult[] answers)
         {
             var file = Path.GetTempFileName();
             File.WriteAllText(file, hex);
@@ -181,7 +181,7 @@ namespace MitaRix.Tests
             {
                 task = (Task<int>)UI.Call(form, "updateFirmware", new Progress<int>(), file);
                 UI.WaitUntil(() => task.IsCompleted);
-            }, DialogResult.OK);
+            }, answers);
             File.Delete(file);
             return task.GetAwaiter().GetResult();
         }
@@ -194,7 +194,7 @@ namespace MitaRix.Tests
                 WithForm(device, form =>
                 {
                     var hex = hexRecord(0, System.Text.Encoding.ASCII.GetBytes("FW 01.09.00")) + "\r\n" + hexRecord(16, new byte[] { 1, 2, 3 }) + "\r\n:00000001FF\r\n";
-                    Assert.Equal(0, update(form, hex, out var messages));
+                    Assert.Equal(0, update(form, hex, out var messages, DialogResult.OK));
                     Assert.Equal(new[] { "ファームウェア Ver. 01.08.00 から Ver. 01.09.00 へ更新します" }, messages);
                     Assert.Contains("copy", device.Received);
                     UI.Call(form, "read");

@@ -5,6 +5,7 @@
 MitaRix のクライアントクラスが送るコマンドに答える (../shared/device-protocols.md にまとめたもの):
   - ユニット (SettingComm): getVer, getType, getCustom, get/set, load/save, getMsgSize, getAccel, resetToLoader
   - ローダ (UpdateComm): Intel HEX の受信, check, getNewVer, getNewType, getNewCustom, copy, boot
+  - 無線LAN 通信モジュール DA16200 (WLANComm_DA16200): 動作モード, アクセスポイント, SNTP, MQTT, 証明書
   - LTE-M 通信モジュール SIM7080G (WWANComm_SIM7080G): PDP コンテキスト, 認証, ファイル書込・削除, SSL 変換
 set された値は覚えて get で返す (一度も set されていない名前は 0)。
 Mono の SerialPort が pty を開けるよう、MitaRix は ptyshim.so を LD_PRELOAD して起動する。
@@ -17,7 +18,6 @@ import os
 import re
 import signal
 import sys
-import termios
 import time
 import tty
 
@@ -38,7 +38,6 @@ class Port:
         self.buf = b""
 
     def _fill(self):
-        closed = False
         while True:
             try:
                 data = os.read(self.master, 4096)
@@ -47,25 +46,22 @@ class Port:
                 # スレーブ側 (MitaRix) がポートを開いていない間は EIO になる
                 if e.errno != errno.EIO:
                     raise
-                if not closed:
-                    # 実機のポートと同じく、閉じられたら読み残し (応答の LF など) を捨てる
-                    fd = os.open(self.name, os.O_RDWR | os.O_NOCTTY | os.O_NONBLOCK)
-                    termios.tcflush(fd, termios.TCIFLUSH)
-                    os.close(fd)
-                    closed = True
                 time.sleep(0.05)
         if not data:
             raise EOFError
         self.buf += data
 
     def read_line(self):
-        """CR, LF, CR LF のいずれかで終わる空でない行を返す"""
+        """CR, LF, CR LF のいずれかで終わる空でない行を返す。
+        ESC で始まる DA16200 の証明書書込は ETX までを ESC 付きの1行として返す"""
         while True:
+            self.buf = self.buf.lstrip(b"\r\n")
+            if self.buf.startswith(b"\x1b"):
+                return self.read_until(b"\x03").decode("latin-1")
             m = re.search(rb"[\r\n]", self.buf)
             if m:
                 line, self.buf = self.buf[:m.start()], self.buf[m.end():]
-                if line:
-                    return line.decode("latin-1")
+                return line.decode("latin-1")
             else:
                 self._fill()
 
@@ -81,9 +77,9 @@ class Port:
         data, _, self.buf = self.buf.partition(end)
         return data
 
-    def write(self, line):
+    def write(self, line, end="\r\n"):
         log("<", line)
-        os.write(self.master, (line + "\r\n").encode("latin-1"))
+        os.write(self.master, (line + end).encode("latin-1"))
 
     def close(self):
         if os.path.islink(self.link):
@@ -92,6 +88,10 @@ class Port:
 
 def log(direction, text):
     print(direction, text, file=sys.stderr, flush=True)
+
+
+def reply(port, line):
+    port.write(line, "\r")
 
 
 def hex_record(line):
@@ -106,7 +106,9 @@ def hex_record(line):
 
 
 class Unit:
-    """ユニット本体とローダ"""
+    """ユニット本体とローダ。
+    応答は CR で終える: SettingComm と UpdateComm は CR まで読み、入力を捨てずに次のコマンドを送る。
+    実機のポートなら開き直したときに空になる読み残しの LF が、pty では次の接続の最初の応答になってしまうため"""
 
     def __init__(self, args):
         self.args = args
@@ -141,28 +143,28 @@ class Unit:
             return self.handle_loader(port, line)
         cmd, _, rest = line.partition(" ")
         if cmd == "getVer":
-            port.write("getVer: " + self.version)
+            reply(port, "getVer: " + self.version)
         elif cmd == "getType":
-            port.write("getType: " + self.unit_type)
+            reply(port, "getType: " + self.unit_type)
         elif cmd == "getCustom":
-            port.write(("getCustom: " + self.custom).rstrip())
+            reply(port, ("getCustom: " + self.custom).rstrip())
         elif cmd == "get":
             if rest == "GNSS_Antenna":
-                port.write("GNSS_Antenna: %d" % self.args.gnss_antenna)
+                reply(port, "GNSS_Antenna: %d" % self.args.gnss_antenna)
             else:
-                port.write("%s: %s" % (rest, self.values.get(rest, "0")))
+                reply(port, "%s: %s" % (rest, self.values.get(rest, "0")))
         elif cmd == "set":
             name, _, value = rest.partition(" ")
             self.values[name] = value
-            port.write("set: 0")
+            reply(port, "set: 0")
         elif cmd in ("load", "save"):
-            port.write(cmd + ": 0")
+            reply(port, cmd + ": 0")
         elif cmd == "getMsgSize":
-            port.write("getMsgSize: %d" % self.msg_size())
+            reply(port, "getMsgSize: %d" % self.msg_size())
         elif cmd == "getAccel":
-            port.write("getAccel: " + self.args.accel)
+            reply(port, "getAccel: " + self.args.accel)
         elif cmd == "resetToLoader":
-            port.write("resetToLoader: 0")
+            reply(port, "resetToLoader: 0")
             self.loader = True
             self.image = bytearray()
             self.copied = False
@@ -178,27 +180,27 @@ class Unit:
         if line.startswith(":"):
             record = hex_record(line)
             if record is None:
-                port.write("result: FFFFFFFF")
+                reply(port, "result: FFFFFFFF")
                 return True
             rtype, _, data = record
             if rtype == 0:
                 self.image += data
-            port.write("result: 00000000")
+            reply(port, "result: 00000000")
         elif line == "getVer":
-            port.write("getVer: " + self.version)
+            reply(port, "getVer: " + self.version)
         elif line == "getNewVer":
-            port.write("getNewVer: " + (self.new_version() or "FFFFFFFF"))
+            reply(port, "getNewVer: " + (self.new_version() or "FFFFFFFF"))
         elif line in ("getType", "getNewType"):
-            port.write("%s: %s" % (line, self.unit_type))
+            reply(port, "%s: %s" % (line, self.unit_type))
         elif line in ("getCustom", "getNewCustom"):
-            port.write("%s: %s" % (line, self.custom or "0"))
+            reply(port, "%s: %s" % (line, self.custom or "0"))
         elif line == "check":
-            port.write("result: 0")
+            reply(port, "result: 0")
         elif line == "copy":
             self.copied = True
-            port.write("result: 0")
+            reply(port, "result: 0")
         elif line == "boot":
-            port.write("result: 0")
+            reply(port, "result: 0")
             if self.copied and self.new_version():
                 self.version = self.new_version()
             self.loader = False
@@ -258,6 +260,71 @@ class SIM7080G:
         return True
 
 
+class DA16200:
+    """無線LAN 通信モジュール DA16200 (WLANComm_DA16200)。コマンドは CR LF で終わり、データ行の後に OK か ERROR"""
+
+    MQTT_DEFAULTS = {"NWMQCID": "", "NWMQTP": None, "NWMQBR": None, "NWMQTLS": "0", "NWMQQOS": "0"}
+
+    def __init__(self, ap_mode):
+        self.mode = "1" if ap_mode else "0"
+        self.ap = None
+        self.values = {"NWSNTP": "0", "NWSNS": "", "NWSNS1": "", "NWSNS2": "", "NWSNUP": "60"}
+        self.values.update(self.MQTT_DEFAULTS)
+        self.certs = [None, None, None]   # CA, クライアント証明書, 秘密鍵
+
+    def handle(self, port, line):
+        if line.startswith("\x1bC"):
+            slot, _, data = line[2:].partition(",")
+            self.certs[int(slot)] = data
+            log("#", "certificate slot %s: %d bytes" % (slot, len(data)))
+            port.write("OK")
+            return True
+        if not line.startswith("AT+"):
+            return False
+        name, eq, arg = line[3:].partition("=")
+        if name == "WFMODE":
+            if arg == "?":
+                port.write("+WFMODE:" + self.mode)
+            else:
+                self.mode = arg
+        elif name == "RESTART":
+            port.write("+INIT:DONE,0")
+            return True
+        elif name in ("WFCC", "TZONE"):
+            pass
+        elif name == "WFJAP":
+            if arg == "?":
+                if self.ap:
+                    port.write("+WFJAP:" + self.ap)
+            else:
+                self.ap = arg
+                port.write("OK")
+                port.write("+WFJAP:1," + arg.split(",")[0])
+                return True
+        elif name == "NWSNTP" and eq:
+            self.values[name] = arg
+        elif name == "NWSNTP":
+            port.write("+NWSNTP:" + ("1,%s,%s" % (self.values["NWSNS"], self.values["NWSNUP"]) if self.values[name] == "1" else "0"))
+        elif name == "NWMQDEL":
+            self.values.update(self.MQTT_DEFAULTS)
+        elif name == "NWCCRT":
+            port.write("+NWCCRT:%d" % sum(bit for bit, cert in zip((4, 2, 1), self.certs) if cert is not None))
+        elif name == "NWDCRT":
+            self.certs = [None, None, None]
+        elif name in self.values:
+            if eq and arg != "?":
+                self.values[name] = arg
+            elif self.values[name] is None:
+                port.write("ERROR:-7")
+                return True
+            else:
+                port.write("+%s:%s" % (name, self.values[name]))
+        else:
+            return False
+        port.write("OK")
+        return True
+
+
 def main():
     parser = argparse.ArgumentParser(description=__doc__, formatter_class=argparse.RawDescriptionHelpFormatter)
     parser.add_argument("--port", default="/dev/ttyUSB0", help="リンクするシリアルポートのパス (既定 /dev/ttyUSB0)")
@@ -267,13 +334,14 @@ def main():
     parser.add_argument("--gnss-antenna", type=int, default=1, help="GNSS_Antenna の値 (既定 1)")
     parser.add_argument("--accel", default="0 0 1000", help="getAccel が返す X Y Z [mg] (既定 '0 0 1000')")
     parser.add_argument("--value", action="append", default=[], metavar="NAME=VALUE", help="設定値の初期値 (繰り返し可)")
+    parser.add_argument("--wlan-ap", action="store_true", help="無線LAN モジュールを AP モードで始める")
     parser.add_argument("--max-msg-size", type=int, default=1024, help="送信メッセージの最大バイト数 (既定 1024)")
     args = parser.parse_args()
 
     signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     port = Port(args.port)
     log("#", "listening on %s -> %s" % (args.port, port.name))
-    handlers = [Unit(args), SIM7080G()]
+    handlers = [Unit(args), SIM7080G(), DA16200(args.wlan_ap)]
     try:
         while True:
             line = port.read_line()
