@@ -95,14 +95,14 @@ def reply(port, line):
 
 
 def hex_record(line):
-    """Intel HEX の1行を (種別, アドレス, データ) にする。チェックサムが合わなければ None"""
+    """Intel HEX の1行を (種別, データ) にする。チェックサムが合わなければ None"""
     try:
         raw = bytes.fromhex(line[1:])
     except ValueError:
         return None
     if len(raw) < 5 or len(raw) != raw[0] + 5 or sum(raw) & 0xFF != 0:
         return None
-    return raw[3], (raw[1] << 8) | raw[2], raw[4:-1]
+    return raw[3], raw[4:-1]
 
 
 class Unit:
@@ -127,15 +127,15 @@ class Unit:
             except ValueError:
                 return 0
 
-        fields = [len(name) - len("Msg_") + 3 + 8 for name in self.values
+        items = [len(name) - len("Msg_") + 3 + 8 for name in self.values
                   if name.startswith("Msg_") and name != "Msg_MODBUS_RecvData" and num(name) != 0]
         if num("Msg_MODBUS_RecvData") != 0:
             for i in range(1, 33):
                 key = self.values.get("MODBUS_Data%d_JsonKey" % i, "")
                 words = num("MODBUS_Data%d_DataNum" % i)
                 if key and words > 0:
-                    fields.append(len(key) + 3 + 4 * words)
-        size = 2 + sum(fields) + max(0, len(fields) - 1)
+                    items.append(len(key) + 3 + 4 * words)
+        size = 2 + sum(items) + max(0, len(items) - 1)
         return -1 if size > self.args.max_msg_size else size
 
     def handle(self, port, line):
@@ -182,7 +182,7 @@ class Unit:
             if record is None:
                 reply(port, "result: FFFFFFFF")
                 return True
-            rtype, _, data = record
+            rtype, data = record
             if rtype == 0:
                 self.image += data
             reply(port, "result: 00000000")
@@ -201,8 +201,8 @@ class Unit:
             reply(port, "result: 0")
         elif line == "boot":
             reply(port, "result: 0")
-            if self.copied and self.new_version():
-                self.version = self.new_version()
+            if self.copied:
+                self.version = self.new_version() or self.version
             self.loader = False
         else:
             return False

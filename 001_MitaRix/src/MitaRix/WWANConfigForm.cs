@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Ports;
 using System.Management;
 using System.Runtime.Serialization.Json;
 using System.Text;
