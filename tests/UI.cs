@@ -75,6 +75,20 @@ namespace MitaRix.Tests
             return texts;
         }
 
+        // 次に開いた T のフォーム (モーダルのダイアログを含む) で action を一度だけ動かす
+        public static void WhenShown<T>(Action<T> action) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (form == null) return;
+                timer.Dispose();
+                action(form);
+            };
+            timer.Start();
+        }
+
         // 非同期の処理が終わるまでメッセージを処理する
         public static void WaitUntil(Func<bool> done, int timeoutMs = 30000)
         {

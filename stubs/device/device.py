@@ -7,6 +7,7 @@ MitaRix のクライアントクラスが送るコマンドに答える (../shar
   - ローダ (UpdateComm): Intel HEX の受信, check, getNewVer, getNewType, getNewCustom, copy, boot
   - 無線LAN 通信モジュール DA16200 (WLANComm_DA16200): 動作モード, アクセスポイント, SNTP, MQTT, 証明書
   - LTE-M 通信モジュール SIM7080G (WWANComm_SIM7080G): PDP コンテキスト, 認証, ファイル書込・削除, SSL 変換
+  - UNISONet 通信モジュール (UNISONetComm): 子機の一覧と登録解除, 電圧モニタリング, GPIO ピンの設定とタスク, confsync
 set された値は覚えて get で返す (一度も set されていない名前は 0)。
 Mono の SerialPort が pty を開けるよう、MitaRix は ptyshim.so を LD_PRELOAD して起動する。
 標準ライブラリのみを使う。
@@ -325,6 +326,96 @@ class DA16200:
         return True
 
 
+class UNISONet:
+    """UNISONet 通信モジュール (UNISONetComm)。コマンドは LF で終わり、応答は LF で終える。
+    子機 (ユニットID 2 から) ごとに電圧モニタリングのプリセットと 21 本の GPIO ピンの設定・タスクを書かれたとおりに覚え、
+    gpio info で返す。状態を返すコマンドには "cmd: OK|E0n ユニットID コマンド" で答える
+    (E02 不正なコマンド, E03 不正なパラメータ数, E04 不正なパラメータ値, E08 ユニットが見つからない)。
+    confsync は受付 (ACC) の後に完了 (OK) を返す"""
+
+    INIT_PARAMS = {"ain": (3,), "din": (2,), "aout": (1,), "dout": (6,)}
+    TASK_PARAMS = {"ain": (3, 4), "din": (3, 4), "aout": (6, 7), "dout": (5, 6)}
+
+    def __init__(self):
+        self.units = {}
+        for unit in (2, 3, 4):
+            self.units[unit] = {"physical": "00:12:4b:00:1a:2b:3c:%02x" % unit, "batmon": "0",
+                                "pins": [["unused"] for _ in range(21)], "tasks": [["none"] for _ in range(21)]}
+
+    def status(self, port, code, unit, line):
+        port.write("cmd: %s %s %s" % (code, unit, line), "\n")
+
+    def handle(self, port, line):
+        words = line.split()
+        if words[:1] == ["unitlist"]:
+            if words[1:2] == ["remove"] and len(words) == 3:
+                self.status(port, "OK" if self.units.pop(int(words[2]), None) else "E08", 1, line)
+            elif len(words) == 1:
+                self.status(port, "OK", 1, line)
+                for idx, (unit, u) in enumerate(self.units.items(), 1):
+                    port.write("unitlist: %d %d %d %s 1" % (unit, idx, len(self.units), u["physical"]), "\n")
+                port.write("unitlist: END", "\n")
+            else:
+                self.status(port, "E03", 1, line)
+        elif words[:1] == ["confsync"] and len(words) == 2:
+            code = "OK" if int(words[1]) in self.units else "E08"
+            if code == "OK":
+                self.status(port, "ACC", words[1], line)
+            self.status(port, code, words[1], line)
+        elif line.startswith("$") and len(words) >= 2:
+            unit = self.units.get(int(words[0][1:]))
+            if unit is None:
+                self.status(port, "E08", words[0][1:], line)
+            else:
+                code = self.unit_command(port, words[0][1:], unit, words[1:])
+                if code:
+                    self.status(port, code, words[0][1:], line)
+        else:
+            return False
+        return True
+
+    def unit_command(self, port, unit_id, unit, words):
+        """子機へのコマンド。状態の行を返さないもの (gpio info, batmon の読み出し) は None"""
+        if words == ["preset", "batmon"]:
+            port.write("preset batmon: %s %s" % (unit_id, unit["batmon"]), "\n")
+            return None
+        if words == ["gpio", "info"]:
+            for pin in range(21):
+                port.write("gpio info: %s %d pin %s" % (unit_id, pin, " ".join(unit["pins"][pin])), "\n")
+                port.write("gpio info: %s %d task %s" % (unit_id, pin, " ".join(unit["tasks"][pin])), "\n")
+            return None
+        if words[:2] == ["preset", "batmon"]:
+            if len(words) != 3:
+                return "E03"
+            unit["batmon"] = words[2]
+        elif words[:1] == ["gpio"] and len(words) >= 3:
+            sub, args = words[1], words[2:]
+            if sub == "init":
+                sub, args = args[0], args[1:]
+                counts = self.INIT_PARAMS.get(sub)
+            else:
+                counts = {"free": (0,), "stop": (0,)}.get(sub) or self.TASK_PARAMS.get(sub)
+            if counts is None:
+                return "E02"
+            if not args or len(args) - 1 not in counts:
+                return "E03"
+            pin, params = int(args[0]), args[1:]
+            if not 0 <= pin <= 20:
+                return "E04"
+            if sub == "free":
+                unit["pins"][pin] = ["unused"]
+            elif sub == "stop":
+                unit["tasks"][pin] = ["none"]
+            elif words[1] == "init":
+                unit["pins"][pin] = [sub] + params
+            else:
+                # 回数を省いたときは -1 (無制限) として返す
+                unit["tasks"][pin] = [sub] + params + ["-1"] * (max(counts) - len(params))
+        else:
+            return "E02"
+        return "OK"
+
+
 def main():
     parser = argparse.ArgumentParser(description=__doc__, formatter_class=argparse.RawDescriptionHelpFormatter)
     parser.add_argument("--port", default="/dev/ttyUSB0", help="リンクするシリアルポートのパス (既定 /dev/ttyUSB0)")
@@ -341,7 +432,7 @@ def main():
     signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     port = Port(args.port)
     log("#", "listening on %s -> %s" % (args.port, port.name))
-    handlers = [Unit(args), SIM7080G(), DA16200(args.wlan_ap)]
+    handlers = [Unit(args), SIM7080G(), DA16200(args.wlan_ap), UNISONet()]
     try:
         while True:
             line = port.read_line()

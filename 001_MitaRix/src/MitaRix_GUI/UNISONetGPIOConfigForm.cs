@@ -273,8 +273,7 @@ namespace MitaRix
                 else if (i <= 11) pinTypeDic = pin7to11PinTypeDic;
                 else pinTypeDic = noexistPinTypeDic;
 
-                DataGridViewComboBoxCell pinCell = new DataGridViewComboBoxCell();
-                row.Cells[PinTypeColumn.Index] = pinCell;
+                DataGridViewComboBoxCell pinCell = (DataGridViewComboBoxCell)row.Cells[PinTypeColumn.Index];
                 pinCell.ValueMember = keyTag;
                 pinCell.DisplayMember = valueTag;
                 pinCell.DataSource = new BindingList<KeyValuePair<UNISONetComm.PinType, string>>(pinTypeDic.ToList());

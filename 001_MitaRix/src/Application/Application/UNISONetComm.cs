@@ -375,6 +375,7 @@ namespace MitaRix
                             aoutTaskSettings.PulseInterval = ushort.Parse(elms[4]);
                             aoutTaskSettings.PulseWidth = ushort.Parse(elms[5]);
                             aoutTaskSettings.Duration = int.Parse(elms[6]);
+                            aoutTaskSettings.IsRelativeTime = elms[7][0] == '+';
                             aoutTaskSettings.StartTime = ulong.Parse(elms[7]);
                             aoutTaskSettings.Interval = ushort.Parse(elms[8]);
                             aoutTaskSettings.SamplesPerPacket = int.Parse(elms[9]);
@@ -385,6 +386,7 @@ namespace MitaRix
                             DoutTaskSettings doutTaskSettings = new DoutTaskSettings();
                             doutTaskSettings.HighLow = (HighLow)int.Parse(elms[4]);
                             doutTaskSettings.Duration = int.Parse(elms[5]);
+                            doutTaskSettings.IsRelativeTime = elms[6][0] == '+';
                             doutTaskSettings.StartTime = ulong.Parse(elms[6]);
                             doutTaskSettings.Interval = ushort.Parse(elms[7]);
                             doutTaskSettings.SamplesPerPacket = int.Parse(elms[8]);
