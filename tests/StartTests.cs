@@ -39,15 +39,11 @@ namespace MitaRix.Tests
                 using (var form = new MitaRixForm())
                 {
                     ListView list = null;
-                    var timer = new Timer { Interval = 300 };
-                    timer.Tick += (s, e) =>
+                    UI.WhenShown<AboutForm>(about =>
                     {
-                        timer.Stop();
-                        var about = Application.OpenForms.OfType<AboutForm>().Single();
                         list = UI.Get<ListView>(about, "moduleListView");
                         about.Close();
-                    };
-                    timer.Start();
+                    });
                     UI.Call(form, "aboutToolStripMenuItem_Click", null, null);
                     var item = list.Items[0];
                     Assert.Equal(MitaRix_Common.Common.Name, item.SubItems[0].Text);

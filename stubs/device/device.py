@@ -363,13 +363,11 @@ class UNISONet:
                 self.status(port, "ACC", words[1], line)
             self.status(port, code, words[1], line)
         elif line.startswith("$") and len(words) >= 2:
-            unit = self.units.get(int(words[0][1:]))
-            if unit is None:
-                self.status(port, "E08", words[0][1:], line)
-            else:
-                code = self.unit_command(port, words[0][1:], unit, words[1:])
-                if code:
-                    self.status(port, code, words[0][1:], line)
+            unit_id = words[0][1:]
+            unit = self.units.get(int(unit_id))
+            code = "E08" if unit is None else self.unit_command(port, unit_id, unit, words[1:])
+            if code:
+                self.status(port, code, unit_id, line)
         else:
             return False
         return True
