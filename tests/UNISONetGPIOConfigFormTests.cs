@@ -110,6 +110,12 @@ namespace MitaRix.Tests
                     UI.Call(form, "ImportJSON", file);
                     Assert.Equal(exported, form.gpioInfoArray);
                     Assert.Equal(PinType.Aout, grid[UI.Get<DataGridViewColumn>(form, "PinTypeColumn").Index, 5].Value);
+
+                    // Unit と GPIO が null のファイルは既定値として読む
+                    File.WriteAllText(file, "{\"Unit\":null,\"GPIO\":null}");
+                    UI.Call(form, "ImportJSON", file);
+                    Assert.Equal(Batmon.Disabled, UI.Get<DataGridView>(form, "unitConfigDataGridView")[1, 0].Value);
+                    Assert.All(form.gpioInfoArray, g => Assert.Equal(PinType.Unused, g.Pin.Type));
                 });
             }
             File.Delete(file);

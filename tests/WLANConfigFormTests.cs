@@ -74,9 +74,9 @@ namespace MitaRix.Tests
         }
 
         [Fact]
-        public void WriteRefusesEmptySntpServerAndClientId()
+        public void WriteRefusesEmptySntpServerAndClientIdAndReportsFailedJoin()
         {
-            using (var device = new Device())
+            using (var device = new Device("--wlan-unreachable"))
             {
                 WithForm(form =>
                 {
@@ -87,6 +87,10 @@ namespace MitaRix.Tests
                     UI.Get<TextBox>(form, "mqttClientIdTextBox").Text = "";
                     Assert.Equal(new[] { "MQTT クライアントIDが未指定です" }, UI.Answering(() => UI.Call(form, "write"), OK));
                     Assert.DoesNotContain(device.Received, l => l.StartsWith("AT"));
+
+                    // アクセスポイントに接続できなかった (+WFJAP:0) 書込は失敗として知らせる
+                    fill(form);
+                    Assert.Equal(new[] { "接続先アクセスポイント設定失敗" }, UI.Answering(() => UI.Call(form, "write"), OK));
                 });
             }
         }

@@ -266,8 +266,9 @@ class DA16200:
 
     MQTT_DEFAULTS = {"NWMQCID": "", "NWMQTP": None, "NWMQBR": None, "NWMQTLS": "0", "NWMQQOS": "0"}
 
-    def __init__(self, ap_mode):
+    def __init__(self, ap_mode, ap_unreachable):
         self.mode = "1" if ap_mode else "0"
+        self.ap_unreachable = ap_unreachable
         self.ap = None
         self.values = {"NWSNTP": "0", "NWSNS": "", "NWSNS1": "", "NWSNS2": "", "NWSNUP": "60"}
         self.values.update(self.MQTT_DEFAULTS)
@@ -300,7 +301,7 @@ class DA16200:
             else:
                 self.ap = arg
                 port.write("OK")
-                port.write("+WFJAP:1," + arg.split(",")[0])
+                port.write("+WFJAP:0,TIMEOUT" if self.ap_unreachable else "+WFJAP:1," + arg.split(",")[0])
                 return True
         elif name == "NWSNTP" and eq:
             self.values[name] = arg
@@ -424,13 +425,14 @@ def main():
     parser.add_argument("--accel", default="0 0 1000", help="getAccel が返す X Y Z [mg] (既定 '0 0 1000')")
     parser.add_argument("--value", action="append", default=[], metavar="NAME=VALUE", help="設定値の初期値 (繰り返し可)")
     parser.add_argument("--wlan-ap", action="store_true", help="無線LAN モジュールを AP モードで始める")
+    parser.add_argument("--wlan-unreachable", action="store_true", help="アクセスポイントに届かない (AT+WFJAP の結果が +WFJAP:0,TIMEOUT)")
     parser.add_argument("--max-msg-size", type=int, default=1024, help="送信メッセージの最大バイト数 (既定 1024)")
     args = parser.parse_args()
 
     signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     port = Port(args.port)
     log("#", "listening on %s -> %s" % (args.port, port.name))
-    handlers = [Unit(args), SIM7080G(), DA16200(args.wlan_ap), UNISONet()]
+    handlers = [Unit(args), SIM7080G(), DA16200(args.wlan_ap, args.wlan_unreachable), UNISONet()]
     try:
         while True:
             line = port.read_line()

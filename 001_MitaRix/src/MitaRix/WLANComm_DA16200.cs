@@ -390,7 +390,7 @@ namespace MitaRix
 				port.ReadTimeout = timeout;
 			}
 
-			return true;
+			return line.StartsWith("+WFJAP:1");
 		}
 
 		public bool getWFJAP(out WFJAPSettings settings)

@@ -450,12 +450,12 @@ namespace MitaRix
             }
 
             unitConfigDataGridView.Rows.Clear();
-            unitConfig = unitData.Unit;
+            unitConfig = unitData.Unit ?? new UnitConfig();
             unitConfigDataGridView.Rows.Add(makeBatmonRow());
 
             for (int i = 0; i < gpioInfoArray.Length; ++i)
             {
-                if (unitData.GPIO.TryGetValue(string.Format("Pin{0}", i), out UNISONetComm.GPIOInfo gpio))
+                if (unitData.GPIO != null && unitData.GPIO.TryGetValue(string.Format("Pin{0}", i), out UNISONetComm.GPIOInfo gpio))
                 {
                     gpioInfoArray[i] = gpio;
                 }
