@@ -144,7 +144,7 @@ namespace MitaRix
                 new SettingItem("Accel_SendShockCondition", shockSendConditionComboBox),
                 new SettingItem("Accel_ShockThreshold", shockThresholdNumericUpDown),
                 new SettingItem("Accel_ShockCountThreshold", shockCountThresholdNumericUpDown),
-                new SettingItem("Accel_ShockCountResetWhenOver", shockCountResetWhenOverLabelComboBox),
+                new SettingItem("Accel_ShockCountResetWhenOver", shockCountResetWhenOverComboBox),
                 new SettingItem("Accel_ShockResetTime", shockResetTimeNumericUpDown),
                 new SettingItem("Accel_ShockCountResetCondition", shockCountResetConditionComboBox),
 

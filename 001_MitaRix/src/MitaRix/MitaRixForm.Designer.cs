@@ -93,7 +93,7 @@ namespace MitaRix
 			this.AccelTabPage = new System.Windows.Forms.TabPage();
 			this.shockGroupBox = new System.Windows.Forms.GroupBox();
 			this.shockCountResetConditionComboBox = new System.Windows.Forms.ComboBox();
-			this.shockCountResetWhenOverLabelComboBox = new System.Windows.Forms.ComboBox();
+			this.shockCountResetWhenOverComboBox = new System.Windows.Forms.ComboBox();
 			this.shockSendConditionComboBox = new System.Windows.Forms.ComboBox();
 			this.shockResetTimeLabel = new System.Windows.Forms.Label();
 			this.shockCountResetConditionLabel = new System.Windows.Forms.Label();
@@ -1192,7 +1192,7 @@ namespace MitaRix
 			this.shockGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right)));
 			this.shockGroupBox.Controls.Add(this.shockCountResetConditionComboBox);
-			this.shockGroupBox.Controls.Add(this.shockCountResetWhenOverLabelComboBox);
+			this.shockGroupBox.Controls.Add(this.shockCountResetWhenOverComboBox);
 			this.shockGroupBox.Controls.Add(this.shockSendConditionComboBox);
 			this.shockGroupBox.Controls.Add(this.shockResetTimeLabel);
 			this.shockGroupBox.Controls.Add(this.shockCountResetConditionLabel);
@@ -1224,19 +1224,19 @@ namespace MitaRix
 			this.shockCountResetConditionComboBox.Size = new System.Drawing.Size(464, 23);
 			this.shockCountResetConditionComboBox.TabIndex = 11;
 			// 
-			// shockCountResetWhenOverLabelComboBox
+			// shockCountResetWhenOverComboBox
 			// 
-			this.shockCountResetWhenOverLabelComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+			this.shockCountResetWhenOverComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.shockCountResetWhenOverLabelComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.shockCountResetWhenOverLabelComboBox.FormattingEnabled = true;
-			this.shockCountResetWhenOverLabelComboBox.Items.AddRange(new object[] {
+			this.shockCountResetWhenOverComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.shockCountResetWhenOverComboBox.FormattingEnabled = true;
+			this.shockCountResetWhenOverComboBox.Items.AddRange(new object[] {
             "リセットなし",
             "リセットあり"});
-			this.shockCountResetWhenOverLabelComboBox.Location = new System.Drawing.Point(197, 109);
-			this.shockCountResetWhenOverLabelComboBox.Name = "shockCountResetWhenOverLabelComboBox";
-			this.shockCountResetWhenOverLabelComboBox.Size = new System.Drawing.Size(464, 23);
-			this.shockCountResetWhenOverLabelComboBox.TabIndex = 7;
+			this.shockCountResetWhenOverComboBox.Location = new System.Drawing.Point(197, 109);
+			this.shockCountResetWhenOverComboBox.Name = "shockCountResetWhenOverComboBox";
+			this.shockCountResetWhenOverComboBox.Size = new System.Drawing.Size(464, 23);
+			this.shockCountResetWhenOverComboBox.TabIndex = 7;
 			// 
 			// shockSendConditionComboBox
 			// 

@@ -90,7 +90,7 @@ namespace MitaRix
         private TabPage AccelTabPage;
         private GroupBox shockGroupBox;
         public ComboBox shockCountResetConditionComboBox;
-        public ComboBox shockCountResetWhenOverLabelComboBox;
+        public ComboBox shockCountResetWhenOverComboBox;
         public ComboBox shockSendConditionComboBox;
         private Label shockResetTimeLabel;
         private Label shockCountResetConditionLabel;

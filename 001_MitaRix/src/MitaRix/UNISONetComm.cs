@@ -150,8 +150,8 @@ namespace MitaRix
             }
 
             int rcvCount = 0;
-            int firstIdx = -1;
-            int totalIdx = -1;
+            int listTotal = -1;
+            int lastListIdx = -1;
 
             var retArr = new List<UnitInfo>();
 
@@ -190,8 +190,8 @@ namespace MitaRix
                 UnitInfo unitInfo = new UnitInfo(elms);
 
                 rcvCount++;
-                totalIdx = unitInfo.ListIdx;
-                firstIdx = unitInfo.ListTotal;
+                lastListIdx = unitInfo.ListIdx;
+                listTotal = unitInfo.ListTotal;
 
                 if (unitInfo.ListIdx != rcvCount)
                 {
@@ -206,7 +206,7 @@ namespace MitaRix
                 sw.Restart();
             }
 
-            if ((rcvCount != firstIdx) || (rcvCount != totalIdx))
+            if ((rcvCount != listTotal) || (rcvCount != lastListIdx))
             {
                 throw new Exception($"ユニット数が一致していません");
             }

@@ -46,7 +46,7 @@ namespace MitaRix
                     var caption = mo.GetPropertyValue("Caption");
                     if (deviceId is string && caption is string)
                     {
-                        ports.Add(new KeyValuePair<string, string>(deviceId as string, caption as string)); ;
+                        ports.Add(new KeyValuePair<string, string>(deviceId as string, caption as string));
                     }
                 }
             }

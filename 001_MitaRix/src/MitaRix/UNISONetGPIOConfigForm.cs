@@ -99,7 +99,7 @@ namespace MitaRix
             PinTypeColumn.ValueMember = keyTag;
             PinTypeColumn.DisplayMember = valueTag;
 
-            PinTypeColumn.DataSource = new BindingList<KeyValuePair<UNISONetComm.PinType, string>>(pinTypeDic.ToList()); ;
+            PinTypeColumn.DataSource = new BindingList<KeyValuePair<UNISONetComm.PinType, string>>(pinTypeDic.ToList());
 
             unitConfigCellValueChangedHandlerDic = new Dictionary<DataGridViewCell, CellValueChangedHandler>();
 
@@ -418,17 +418,17 @@ namespace MitaRix
                 return;
             }
 
-            SaveFileDialog ofd = new SaveFileDialog();
+            SaveFileDialog sfd = new SaveFileDialog();
             //[ファイルの種類] ボックスに表示される選択肢を指定する
-            ofd.Filter = "JSONファイル (*.json)|*.json|すべてのファイル (*.*)|*.*";
+            sfd.Filter = "JSONファイル (*.json)|*.json|すべてのファイル (*.*)|*.*";
             //ダイアログボックスを表示する
-            DialogResult dr = ofd.ShowDialog();
+            DialogResult dr = sfd.ShowDialog();
 
             //OKボタンがクリックされたとき
             if (dr != DialogResult.OK) return;
             try
             {
-                ExportJSON(ofd.FileName);
+                ExportJSON(sfd.FileName);
                 MessageBox.Show("設定値をJSONファイルにエクスポートしました。", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)

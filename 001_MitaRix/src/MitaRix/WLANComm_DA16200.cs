@@ -320,7 +320,7 @@ namespace MitaRix
 
 			var ssid = settings.ssid;
 			var sec = (Int32)settings.sec;
-			var idx = (Int32)settings.idx;
+			var idx = settings.idx;
 			var enc = (Int32)settings.enc;
 			var key = settings.key;
 

@@ -66,14 +66,14 @@ namespace MitaRix_Common
 
 
     /// <summary>
-    /// GNSS設定のアイテム
+    /// 設定項目
     /// </summary>
     public struct SettingItem
     {
         public string name;     // Item Name
         public object control;  // 対象項目の操作メソッド用変数
         public int minVer;      // 対象Version=0.0.0 (パラメータで指定がない場合は0)
-        public string unitType; // 設定値の単位のタイプ名(cmとか、mdegとか。パラメータで指定がない場合はnull)
+        public string unitType; // 対象のユニット種別("A"、"AC"とか。パラメータで指定がない場合はnull)
         public bool modifiable; // 変更可能項目のみtrue
         public bool forGNSS;    // GNSSの設定項目に限定するならばtrue
 
@@ -102,18 +102,18 @@ namespace MitaRix_Common
         /// <returns></returns>
         public static List<SettingItem> CopyArrayToList(SettingItem[] src)
         {
-            List<SettingItem> ddstList = new List<SettingItem>();
+            List<SettingItem> dstList = new List<SettingItem>();
 
             if (src == null)
             {
-                return ddstList;
+                return dstList;
             }
             foreach (SettingItem item in src)
             {
-                ddstList.Add(item);
+                dstList.Add(item);
             }
 
-            return ddstList;
+            return dstList;
         }
 
 
@@ -150,7 +150,7 @@ namespace MitaRix_Common
         Dictionary<int, string> GetSerialCommTypeDic(Dictionary<int, string> standardSerialCommTypeDic);
     }
     /// <summary>
-    /// 個別障害物評価の出力タイプ選択用インターフェース
+    /// 個別シリアル通信の型の対象ユニット種別選択用インターフェース
     /// </summary>
     public interface IGetSerialCommUnitTypeDic
     {

@@ -13,10 +13,10 @@ namespace MitaRix
 
         public void SetTypeFirmVRT(string unitType = null, string customType = null, int firmVRT = 0)
         {
-            BuildResetTimeFromItems(firmVRT);
+            BuildControlTypeItems(firmVRT);
         }
 
-        private void BuildResetTimeFromItems(int firmVRT)
+        private void BuildControlTypeItems(int firmVRT)
         {
             controlTypeComboBox.Items.Clear();
             controlTypeComboBox.Items.AddRange(new object[] {
