@@ -9,7 +9,7 @@ namespace MitaRix.Tests
     // ユニット設定 (UNISONetGPIOConfigForm) とピン設定 (UNISONetGPIOPinConfigForm) を UNISONet の代替に対して動かす
     public class UNISONetGPIOConfigFormTests
     {
-        const DialogResult Yes = DialogResult.Yes, Cancel = DialogResult.Cancel, OK = DialogResult.OK;
+        const DialogResult Yes = DialogResult.Yes, No = DialogResult.No, Cancel = DialogResult.Cancel, OK = DialogResult.OK;
 
         static void WithForm(System.Action<UNISONetGPIOConfigForm, DataGridView> action)
         {
@@ -89,6 +89,24 @@ namespace MitaRix.Tests
                     Assert.Equal("ID: 2 の子機の設定を書き込みました", messages[1]);
                     Assert.Contains("$2 gpio init din 0 3 0", device.Received);
                     Assert.True(form.IsDisposed);
+                });
+            }
+        }
+
+        [Fact]
+        public void FailedWriteStillAsksOnClose()
+        {
+            using (new Device())
+            {
+                WithForm((form, grid) =>
+                {
+                    setPinType(form, grid, 0, PinType.Din);
+                    // 画面を開いている間に子機が登録解除されると、装置は E08 を返す
+                    using (var comm = new UNISONetComm(Device.PortName)) comm.removeUnit(2);
+                    var messages = UI.Answering(() => UI.Call(form, "writeButton_Click", null, null), Yes, OK);
+                    Assert.Equal("UNISONetモジュールから E08 (ユニットが見つからない) のエラーが返りました", messages[1]);
+                    messages = UI.Answering(() => form.Close(), No);
+                    Assert.Equal(new[] { "設定が変更されています。装置に書き込みますか？" }, messages);
                 });
             }
         }

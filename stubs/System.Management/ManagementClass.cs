@@ -28,6 +28,13 @@ namespace System.Management
         }
     }
 
+    public class ManagementObjectCollection : List<ManagementObject>, IDisposable
+    {
+        public void Dispose()
+        {
+        }
+    }
+
     public class ManagementClass : IDisposable
     {
         readonly string className;
@@ -37,9 +44,9 @@ namespace System.Management
             className = path;
         }
 
-        public List<ManagementObject> GetInstances()
+        public ManagementObjectCollection GetInstances()
         {
-            var instances = new List<ManagementObject>();
+            var instances = new ManagementObjectCollection();
             if (className != "Win32_SerialPort")
                 return instances;
 

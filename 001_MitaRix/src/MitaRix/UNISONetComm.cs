@@ -897,7 +897,7 @@ namespace MitaRix
             /// <returns>ハッシュコード</returns>
             public override int GetHashCode()
             {
-                return BinaryConverter.ToBinary(this, GetType()).GetHashCode();
+                return BinaryConverter.ToBinary(this, GetType()).Aggregate(17, (hash, b) => hash * 31 + b);
             }
         }
 

@@ -39,17 +39,21 @@ namespace MitaRix
 
             // Captionはこちらに
             using (var portClass = new ManagementClass("Win32_SerialPort"))
+            using (var portObjects = portClass.GetInstances())
             {
-                foreach (ManagementObject mo in portClass.GetInstances())
+                foreach (ManagementObject mo in portObjects)
                 {
                     var deviceId = mo.GetPropertyValue("DeviceID");
                     var caption = mo.GetPropertyValue("Caption");
+                    mo.Dispose();
                     if (deviceId is string && caption is string)
                     {
                         ports.Add(new KeyValuePair<string, string>(deviceId as string, caption as string));
                     }
                 }
             }
+            foreach (var name in deviceIds)
+                if (!ports.Exists(p => p.Key == name)) ports.Add(new KeyValuePair<string, string>(name, name));
 
             portComboBox.DisplayMember = "Value";
             portComboBox.ValueMember = "Key";

@@ -520,7 +520,7 @@ namespace MitaRix
             if (dialogResult != DialogResult.Yes) return;
             try
             {
-                writeConfig();
+                if (!writeConfig()) return;
                 origUnitConfig = (UnitConfig)unitConfig.Clone();
                 origGpioInfoArray = new UNISONetComm.GPIOInfo[gpioInfoArray.Length];
                 for (int i = 0; i < gpioInfoArray.Length; ++i) origGpioInfoArray[i] = (UNISONetComm.GPIOInfo)gpioInfoArray[i].Clone();

@@ -80,17 +80,21 @@ namespace MitaRix
             string[] baseports = SerialPort.GetPortNames();
 
             using (var items = new ManagementClass("Win32_SerialPort"))
+            using (var instances = items.GetInstances())
             {
-                foreach (ManagementObject item in items.GetInstances())
+                foreach (ManagementObject item in instances)
                 {
                     object deviceid = item.GetPropertyValue("DeviceID");
                     object caption = item.GetPropertyValue("Caption");
+                    item.Dispose();
                     if (deviceid is string && caption is string)
                     {
                         ports.Add(new KeyValuePair<string, string>(deviceid as string, caption as string));
                     }
                 }
             }
+            foreach (string name in baseports)
+                if (!ports.Exists(p => p.Key == name)) ports.Add(new KeyValuePair<string, string>(name, name));
 
             portComboBox.DisplayMember = "Value";
             portComboBox.ValueMember = "Key";

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Ports;
 using System.Management;
 using System.Runtime.Serialization.Json;
 using System.Text;
@@ -69,18 +70,24 @@ namespace MitaRix
         {
             List<KeyValuePair<string, string>> ports = new List<KeyValuePair<string, string>>();
 
+            string[] baseports = SerialPort.GetPortNames();
+
             using (var items = new ManagementClass("Win32_SerialPort"))
+            using (var instances = items.GetInstances())
             {
-                foreach (ManagementObject item in items.GetInstances())
+                foreach (ManagementObject item in instances)
                 {
                     object deviceid = item.GetPropertyValue("DeviceID");
                     object caption = item.GetPropertyValue("Caption");
+                    item.Dispose();
                     if (deviceid is string && caption is string)
                     {
                         ports.Add(new KeyValuePair<string, string>(deviceid as string, caption as string));
                     }
                 }
             }
+            foreach (string name in baseports)
+                if (!ports.Exists(p => p.Key == name)) ports.Add(new KeyValuePair<string, string>(name, name));
 
             portComboBox.DisplayMember = "Value";
             portComboBox.ValueMember = "Key";

@@ -113,17 +113,21 @@ namespace MitaRix
             // シリアル番号ポートも検索
             string[] portList = SerialPort.GetPortNames();
             using (ManagementClass mngClass = new ManagementClass("Win32_SerialPort"))
+            using (ManagementObjectCollection mngObjects = mngClass.GetInstances())
             {
-                foreach (ManagementObject mngObject in mngClass.GetInstances())
+                foreach (ManagementObject mngObject in mngObjects)
                 {
                     object device_id = mngObject.GetPropertyValue("DeviceID");
                     object caption = mngObject.GetPropertyValue("Caption");
+                    mngObject.Dispose();
                     if ((device_id is string) && (caption is string))
                     {
                         ports.Add(new KeyValuePair<string, string>(device_id as string, caption as string));
                     }
                 }
             }
+            foreach (string name in portList)
+                if (!ports.Exists(p => p.Key == name)) ports.Add(new KeyValuePair<string, string>(name, name));
 
             this.portComboBox.DisplayMember = "Value";
             this.portComboBox.ValueMember = "Key";

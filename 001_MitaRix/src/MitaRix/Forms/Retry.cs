@@ -24,11 +24,11 @@ namespace MitaRix
                 {
                     return func();
                 }
-                catch (System.Exception ex)
+                catch (System.Exception)
                 {
                     ++cur;
                     if (cur > maxRetry)
-                        throw ex;
+                        throw;
                 }
                 Thread.Sleep(millisecondsDelay);
             }
